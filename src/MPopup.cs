@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Popup scene type; all behaviour comes from MScene.
+/// </summary>
+public class MPopup : MScene {
+}

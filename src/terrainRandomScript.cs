@@ -1,0 +1,99 @@
+using UnityEngine;
+
+public class TerrainRandomScript : MonoBehaviour {
+	public GameObject dicorate;
+	private int dicorateRange;
+	public Sprite[] frames;
+	public GameObject finish;
+	public GameObject enemy;
+	public GameObject bonus;
+	public GameObject house;
+	public GameObject trap;
+	public GameObject  finishTerrain;
+
+	// Use this for initialization
+	void Start () {
+		TerrainEditor2D te = GetComponent<TerrainEditor2D> ();
+		// Level length grows with the level number: level 2 gives width 200 and 50 hills.
+		te.Width = 100+MApplication.instance.currentLevel*50;
+		te.Height = 50;
+
+		te.RndAmplitude = 4.5f;
+		te.RndHeight = 25f;
+				
+		te.RndHillsCount = 20+ MApplication.instance.currentLevel*15;
+		
+		// One texture repeat per two width units, so a 200-wide terrain gets size 100.
+		te.TextureSize = te.Width/2;
+		te.MainMaterial = (Material)Resources.Load ("MyMaterial/Terrain", typeof(Material));
+		
+		te.FixSides = true;
+		te.LeftFixedPoint = 25f;
+		te.RightFixedPoint = 25f;
+		te.CapTextureTiling = te.Width;
+		te.CreateTerrain();
+		te.RandomizeTerrain();
+		
+		Vector3 start = GameObject.Find ("startTerrain").transform.position;
+		TerrainEditor2D starTe = GameObject.Find ("startTerrain").GetComponent<TerrainEditor2D> ();
+		
+		// Places this terrain at a fixed offset, keeping the start terrain's depth.
+		gameObject.transform.position = new Vector3 (10, -25, start.z);
+		// Decoration spacing shrinks by 2 points per level; at level 20 or above it would be zero
+		// or negative and the modulo below would fail.
+		dicorateRange = 41 - MApplication.instance.currentLevel*2;
+		te.UpdateCollider ();
+		// The finish piece sits at the right end, at the height of the fixed right side.
+		finishTerrain.transform.position = new Vector3 (transform.position.x + te.Width, te.RightFixedPoint - te.Height, transform.position.z);
+		Vector2[] pointVector = GetComponent<EdgeCollider2D> ().points;
+		for (int i = 1; i < pointVector.Length; i++) {
+			// Every dicorateRange-th collider point gets one decoration and a row of bonuses.
+			if (i%dicorateRange==0)
+			{
+				// Picks a random point from the last dicorateRange+1 points, ending at i.
+				Vector2 dicorateСoordinates = pointVector[Random.Range(i-dicorateRange,i+1)];
+				Vector3 dicorateOut = new Vector3(dicorateСoordinates.x+transform.position.x, dicorateСoordinates.y+transform.position.y, Random.Range(0,2));
+				// Random z is 0 or 1; 0 becomes -1 so the decoration sits in front of the terrain.
+				if(dicorateOut.z==0)dicorateOut.z = -1;
+				GameObject id = Instantiate (dicorate, dicorateOut, new Quaternion (0, 0, 0, 0)) as GameObject;
+				id.name = id.name + i.ToString();
+				GameObject.Find (id.name).GetComponent<SpriteRenderer> ().sprite = frames [Random.Range (0, frames.Length)];
+				// Lifts the sprite by a third of its height so it sits on the ground line.
+				dicorateOut.y+=  GameObject.Find(id.name).GetComponent<MSprite>().height/3;
+				id.transform.position=dicorateOut; 
+				if (dicorateOut.z==-1)
+				{ 
+					GameObject.Find (id.name).GetComponent<SpriteRenderer> ().sortingLayerID = 7;
+					GameObject.Find (id.name).GetComponent<SpriteRenderer> ().sortingOrder = 7;
+					GameObject.Find (id.name).GetComponent<SpriteRenderer> ().sortingLayerName = "main";
+				}
+				Vector2 enemyСoordinats = pointVector[Random.Range(i,i+1)];
+				// Seven bonuses at every second point from i-6 to i+6; needs 6 points on each side
+				// of i.
+				for (int j = -6; j<7;j+=2)
+				{
+					enemyСoordinats = pointVector[i+j];
+					Vector3 bonusOut = new Vector3(enemyСoordinats.x+transform.position.x, enemyСoordinats.y+transform.position.y+1, -1);
+					Instantiate (bonus, bonusOut, new Quaternion (0, 0, 0, 0));
+				}
+
+			}
+		}
+
+		Camera.main.GetComponent<Game> ().recountScore (0);
+		collider2D.enabled = true;
+	}
+
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	void OnCollisionStay2D (Collision2D coll) {
+	}
+
+	void OnCollisionExit2D (Collision2D coll) {
+
+	}
+}
