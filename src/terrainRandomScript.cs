@@ -39,15 +39,15 @@ public class TerrainRandomScript : MonoBehaviour {
 		
 		// Places this terrain at a fixed offset, keeping the start terrain's depth.
 		gameObject.transform.position = new Vector3 (10, -25, start.z);
-		// Decoration spacing shrinks by 2 points per level; at level 20 or above it would be zero
-		// or negative and the modulo below would fail.
+		// Decoration spacing shrinks by 2 points per level, down to 1 at level 20.
 		dicorateRange = 41 - MApplication.instance.currentLevel*2;
 		te.UpdateCollider ();
 		// The finish piece sits at the right end, at the height of the fixed right side.
 		finishTerrain.transform.position = new Vector3 (transform.position.x + te.Width, te.RightFixedPoint - te.Height, transform.position.z);
 		Vector2[] pointVector = GetComponent<EdgeCollider2D> ().points;
-		for (int i = 1; i < pointVector.Length; i++) {
-			// Every dicorateRange-th collider point gets one decoration and a row of bonuses.
+		for (int i = 6; i + 6 < pointVector.Length; i++) {
+			// Every dicorateRange-th collider point with 6 points on each side gets one decoration
+			// and a row of bonuses.
 			if (i%dicorateRange==0)
 			{
 				// Picks a random point from the last dicorateRange+1 points, ending at i.
@@ -68,8 +68,7 @@ public class TerrainRandomScript : MonoBehaviour {
 					GameObject.Find (id.name).GetComponent<SpriteRenderer> ().sortingLayerName = "main";
 				}
 				Vector2 enemyСoordinats = pointVector[Random.Range(i,i+1)];
-				// Seven bonuses at every second point from i-6 to i+6; needs 6 points on each side
-				// of i.
+				// Seven bonuses at every second point from i-6 to i+6.
 				for (int j = -6; j<7;j+=2)
 				{
 					enemyСoordinats = pointVector[i+j];
