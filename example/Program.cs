@@ -17,8 +17,9 @@ public static class Program
 	static string tops (TerrainEditor2D terrain)
 	{
 		string line = "";
+		Vector3[] verts = terrain.GetVertsPos ();
 		for (int x = 7; x <= 13; x++)
-			line += terrain.GetVertsPos ()[x * 2].y + " ";
+			line += verts[x * 2].y + " ";
 		return line;
 	}
 

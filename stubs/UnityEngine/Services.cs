@@ -58,8 +58,8 @@ namespace UnityEngine
 				if (prefs == null) {
 					prefs = new Dictionary<string, string> ();
 					if (File.Exists (path))
-						foreach (string line in File.ReadAllLines (path))
-							prefs[line.Split (' ')[0]] = line.Split (' ')[1];
+						foreach (string[] pref in System.Array.ConvertAll (File.ReadAllLines (path), line => line.Split (' ')))
+							prefs[pref[0]] = pref[1];
 				}
 				return prefs;
 			}
