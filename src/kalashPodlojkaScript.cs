@@ -11,7 +11,7 @@ public class kalashPodlojkaScript : MonoBehaviour
     {
 		KalashUpBtn.onClick = (MButton a) => {
 			// Price is current damage times 20: at damage 3, the upgrade costs 60 gold.
-			if (MApplication.instance.profile.gold > MApplication.instance.profile.kalashDmg * 20)
+			if (MApplication.instance.profile.gold >= MApplication.instance.profile.kalashDmg * 20)
 			{
 				MApplication.instance.profile.gold -= MApplication.instance.profile.kalashDmg * 20;
 				MApplication.instance.profile.kalashDmg++;

@@ -97,12 +97,12 @@ public class GameTests
 	}
 
 	[Fact]
-	public void KalashnikovUpgradeNeedsMoreGoldThanThePrice ()
+	public void KalashnikovUpgradeBuysWhenGoldCoversThePrice ()
 	{
+		profile.gold = 39;
+		Assert.Contains ("gold 39: Damage:100 x200 Arrmor:100 x200 Damage:2 x40 \n", Run ("Shop"));
 		profile.gold = 40;
-		Assert.Contains ("gold 40: Damage:100 x200 Arrmor:100 x200 Damage:2 x40 \n", Run ("Shop"));
-		profile.gold = 41;
-		Assert.Contains ("gold 1: Damage:100 x200 Arrmor:100 x200 Damage:3 x60 \n", Run ("Shop"));
+		Assert.Contains ("gold 0: Damage:100 x200 Arrmor:100 x200 Damage:3 x60 \n", Run ("Shop"));
 	}
 
 	[Fact]
