@@ -35,7 +35,6 @@ public class TerrainRandomScript : MonoBehaviour {
 		te.RandomizeTerrain();
 		
 		Vector3 start = GameObject.Find ("startTerrain").transform.position;
-		TerrainEditor2D starTe = GameObject.Find ("startTerrain").GetComponent<TerrainEditor2D> ();
 		
 		// Places this terrain at a fixed offset, keeping the start terrain's depth.
 		gameObject.transform.position = new Vector3 (10, -25, start.z);
@@ -51,28 +50,28 @@ public class TerrainRandomScript : MonoBehaviour {
 			if (i%dicorateRange==0)
 			{
 				// Picks a random point from the last dicorateRange+1 points, ending at i.
-				Vector2 dicorateСoordinates = pointVector[Random.Range(i-dicorateRange,i+1)];
-				Vector3 dicorateOut = new Vector3(dicorateСoordinates.x+transform.position.x, dicorateСoordinates.y+transform.position.y, Random.Range(0,2));
+				Vector2 dicorateCoordinates = pointVector[Random.Range(i-dicorateRange,i+1)];
+				Vector3 dicorateOut = new Vector3(dicorateCoordinates.x+transform.position.x, dicorateCoordinates.y+transform.position.y, Random.Range(0,2));
 				// Random z is 0 or 1; 0 becomes -1 so the decoration sits in front of the terrain.
 				if(dicorateOut.z==0)dicorateOut.z = -1;
-				GameObject id = Instantiate (dicorate, dicorateOut, new Quaternion (0, 0, 0, 0)) as GameObject;
-				id.name = id.name + i.ToString();
-				GameObject.Find (id.name).GetComponent<SpriteRenderer> ().sprite = frames [Random.Range (0, frames.Length)];
+				GameObject decoration = Instantiate (dicorate, dicorateOut, new Quaternion (0, 0, 0, 0)) as GameObject;
+				decoration.name = decoration.name + i.ToString();
+				GameObject.Find (decoration.name).GetComponent<SpriteRenderer> ().sprite = frames [Random.Range (0, frames.Length)];
 				// Lifts the sprite by a third of its height so it sits on the ground line.
-				dicorateOut.y+=  GameObject.Find(id.name).GetComponent<MSprite>().height/3;
-				id.transform.position=dicorateOut; 
+				dicorateOut.y+=  GameObject.Find(decoration.name).GetComponent<MSprite>().height/3;
+				decoration.transform.position=dicorateOut; 
 				if (dicorateOut.z==-1)
 				{ 
-					GameObject.Find (id.name).GetComponent<SpriteRenderer> ().sortingLayerID = 7;
-					GameObject.Find (id.name).GetComponent<SpriteRenderer> ().sortingOrder = 7;
-					GameObject.Find (id.name).GetComponent<SpriteRenderer> ().sortingLayerName = "main";
+					GameObject.Find (decoration.name).GetComponent<SpriteRenderer> ().sortingLayerID = 7;
+					GameObject.Find (decoration.name).GetComponent<SpriteRenderer> ().sortingOrder = 7;
+					GameObject.Find (decoration.name).GetComponent<SpriteRenderer> ().sortingLayerName = "main";
 				}
-				Vector2 enemyСoordinats = pointVector[Random.Range(i,i+1)];
+				Vector2 bonusCoordinates = pointVector[Random.Range(i,i+1)];
 				// Seven bonuses at every second point from i-6 to i+6.
 				for (int j = -6; j<7;j+=2)
 				{
-					enemyСoordinats = pointVector[i+j];
-					Vector3 bonusOut = new Vector3(enemyСoordinats.x+transform.position.x, enemyСoordinats.y+transform.position.y+1, -1);
+					bonusCoordinates = pointVector[i+j];
+					Vector3 bonusOut = new Vector3(bonusCoordinates.x+transform.position.x, bonusCoordinates.y+transform.position.y+1, -1);
 					Instantiate (bonus, bonusOut, new Quaternion (0, 0, 0, 0));
 				}
 
