@@ -34,13 +34,13 @@ public class GunsPolojkaScript : MonoBehaviour {
 				// Price is twice the current stat, so it rises after each purchase: damage 30
 				// costs 60, then 40 costs 80.
 				price=MApplication.instance.profile.rpgDmg*2;
-				dmgText.text="Damage:"+(MApplication.instance.profile.rpgDmg).ToString();
+				dmgText.text="Damage:"+MApplication.instance.profile.rpgDmg.ToString();
 				break;
 			case 2:
 				price=MApplication.instance.profile.maxLive*2;
-				dmgText.text="Arrmor:"+(MApplication.instance.profile.maxLive).ToString();
+				dmgText.text="Arrmor:"+MApplication.instance.profile.maxLive.ToString();
 				break;
 		}
-		priceText.text="x"+(price).ToString();
+		priceText.text="x"+price.ToString();
 	}
 }

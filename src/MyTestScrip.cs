@@ -6,7 +6,7 @@ public class MyTestScrip : MonoBehaviour {
 	
 	void Start () {
 		
-		_myTerrainEditor2D=GetComponent<TerrainEditor2D>() as  TerrainEditor2D;
+		_myTerrainEditor2D=GetComponent<TerrainEditor2D>();
 		_myTerrainEditor2D.enabled=true;
 	}
 	
